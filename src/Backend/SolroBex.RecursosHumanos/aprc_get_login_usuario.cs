@@ -157,6 +157,7 @@ namespace GeneXus.Programs
 							GXt_char1 = AV14GrpTipUsu;
 							new pcdessia(context ).execute(  A687UseTGrp,  A674UseKey, out  GXt_char1) ;
 							AV14GrpTipUsu = GXt_char1;
+							AV38UseTipGrp = AV14GrpTipUsu;
 							AV12GrpObjIni = A371GrpObjIni;
 							AV13GrpSisIni = A372GrpSisIni;
 							AV31UseCorTra = A665UseCorTra;
