@@ -131,12 +131,11 @@ namespace GeneXus.Data.NTier.ADO
 
     public class CursorDef
     {
-        public readonly string Name, Stmt;
+        public readonly string Stmt;
 
-        // The other settings tune GeneXus's own data layer; the stand-in reads every row at once and needs none.
+        // Only the statement is used: the name and the other settings serve GeneXus's own data layer; the stand-in reads every row at once.
         public CursorDef(string name, string stmt, bool option1, GxErrorMask errorMask, bool option2, IDataStoreHelper helper, int option3, bool option4)
         {
-            Name = name;
             Stmt = stmt;
         }
     }
